@@ -1,0 +1,11 @@
+using DotNetOpenAuth.AspNet.Clients;
+
+namespace MvcApplication1
+{
+    public static class AuthConfig
+    {
+        public static void RegisterAuth()
+        {
+        }
+    }
+}

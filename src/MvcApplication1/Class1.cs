@@ -1,0 +1,100 @@
+using MvcApplication1.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace MvcApplication1
+{
+    public class Class1 : IInterface1
+    {
+        Database1Entities2 de = new Database1Entities2();
+        public List<InstrumentDetail> SurgicalSearch(string Type)
+        {
+            List<InstrumentDetail> li = new List<InstrumentDetail>();
+            li = de.InstrumentDetails.Where(a => a.Type == Type).ToList();
+            return li;
+        }
+        public InstrumentDetail Portofolio(int Id)
+        {
+            InstrumentDetail obj = de.InstrumentDetails.First(x => x.Id == Id);
+            return obj;
+        }
+
+        public void AddUser(User obj) 
+        {
+            de.Users.Add(obj);
+            de.SaveChanges();
+        }
+
+        public List<InstrumentDetail> Search(string Name)
+        { 
+            List<InstrumentDetail> li = new List<InstrumentDetail>();
+            try
+            {
+                li = de.InstrumentDetails.Where(a => a.Name.Contains(Name) || a.Description.Contains(Name) || a.Price.Contains(Name)||a.Type.Contains(Name)).ToList();
+                return li;
+            }
+            catch(Exception ex)
+            {
+                return null;
+            }
+
+            
+        }
+
+       
+        public User LogIn(string Email, string Password)
+        {
+            User obj = new User();
+            try
+            {
+               obj=de.Users.First(x=>x.Email==Email && x.Password==Password);
+               return obj;
+
+            }
+            catch(Exception ex)
+            {
+                return null;
+            }
+        }
+
+        public void AddInstrument(InstrumentDetail obj) 
+        {
+            de.InstrumentDetails.Add(obj);
+            de.SaveChanges();
+        }
+
+        public void AdminAdd(User obj)
+        {
+            de.Users.Add(obj);
+            de.SaveChanges();
+        }
+
+        public InstrumentDetail SearchInstrument(int Id) 
+        {
+            InstrumentDetail obj = new InstrumentDetail();
+            obj = de.InstrumentDetails.First(x => x.Id == Id);
+            return obj;
+        }
+
+        public List<InstrumentDetail> AllInstruments()
+        {
+            return de.InstrumentDetails.ToList();
+        }
+
+        public void UpdateInstrument(InstrumentDetail obj)
+        {
+            de.Entry(obj).State = System.Data.EntityState.Modified;
+            de.SaveChanges();
+        }
+        public void ItemDelete(int Id) 
+        {
+            InstrumentDetail obj = new InstrumentDetail();
+            obj = de.InstrumentDetails.First(x=>x.Id==Id);
+
+            de.InstrumentDetails.Remove(obj);
+            de.SaveChanges();
+        }
+    }
+}
