@@ -85,7 +85,7 @@ namespace MvcApplication1
 
         public void UpdateInstrument(InstrumentDetail obj)
         {
-            de.Entry(obj).State = System.Data.EntityState.Modified;
+            de.Entry(obj).State = Microsoft.EntityFrameworkCore.EntityState.Modified;
             de.SaveChanges();
         }
         public void ItemDelete(int Id) 

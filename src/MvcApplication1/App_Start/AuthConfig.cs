@@ -1,5 +1,3 @@
-using DotNetOpenAuth.AspNet.Clients;
-
 namespace MvcApplication1
 {
     public static class AuthConfig

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 namespace MvcApplication1.Models
 {
-    public partial class InstrumentMetaData
+    public partial class InstrumentDetail
     {
-        public InstrumentMetaData()
+        public InstrumentDetail()
         {
             this.ImagesLists = new HashSet<ImagesList>();
         }
