@@ -2,6 +2,7 @@ using MvcApplication1.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Web;
 
 namespace MvcApplication1
@@ -9,6 +10,10 @@ namespace MvcApplication1
     public class Class1 : IInterface1
     {
         Database1Entities2 de = new Database1Entities2();
+        static string Hash(string Password, string Salt)
+        {
+            return Salt + Convert.ToBase64String(new Rfc2898DeriveBytes(Password, System.Text.Encoding.UTF8.GetBytes(Salt), 10000).GetBytes(20));
+        }
         public List<InstrumentDetail> SurgicalSearch(string Type)
         {
             List<InstrumentDetail> li = new List<InstrumentDetail>();
@@ -23,6 +28,7 @@ namespace MvcApplication1
 
         public void AddUser(User obj) 
         {
+            obj.Password = Hash(obj.Password, Guid.NewGuid().ToString());
             de.Users.Add(obj);
             de.SaveChanges();
         }
@@ -49,7 +55,7 @@ namespace MvcApplication1
             User obj = new User();
             try
             {
-               obj=de.Users.First(x=>x.Email==Email && x.Password==Password);
+               obj=de.Users.Where(x=>x.Email==Email).ToList().First(x=>x.Password==Hash(Password, x.Password.Remove(36)));
                return obj;
 
             }
@@ -67,6 +73,7 @@ namespace MvcApplication1
 
         public void AdminAdd(User obj)
         {
+            obj.Password = Hash(obj.Password, Guid.NewGuid().ToString());
             de.Users.Add(obj);
             de.SaveChanges();
         }

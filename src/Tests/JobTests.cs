@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Web.Http;
 using Xunit;
 
-// Each test starts from an empty database, through Web API as WebApiConfig joins it.
 public class JobTests
 {
     HttpClient client;
@@ -42,6 +41,11 @@ public class JobTests
     int Add(string name, string type)
     {
         return client.PostAsJsonAsync("instruments", Item(name, type, "12")).Result.Content.ReadAsAsync<InstrumentDetail>().Result.Id;
+    }
+
+    HttpResponseMessage PostUser(string uri, string password)
+    {
+        return client.PostAsJsonAsync(uri, new User { Email = "ann@example.com", Password = password }).Result;
     }
 
     [Fact]
@@ -99,8 +103,9 @@ public class JobTests
     [Fact]
     public void Registered_user_logs_in_with_the_right_password_only()
     {
-        client.PostAsJsonAsync("users", new User { Email = "ann@example.com", Password = "secret" }).Wait();
-        Assert.Equal("ann@example.com", Get<User>("users?email=ann@example.com&password=secret").Email);
-        Assert.Equal(HttpStatusCode.Unauthorized, client.GetAsync("users?email=ann@example.com&password=wrong").Result.StatusCode);
+        PostUser("users", "secret");
+        Assert.NotEqual("secret", new Database1Entities2().Users.Single().Password);
+        Assert.Equal("ann@example.com", PostUser("users/login", "secret").Content.ReadAsAsync<User>().Result.Email);
+        Assert.Equal(HttpStatusCode.Unauthorized, PostUser("users/login", "wrong").StatusCode);
     }
 }

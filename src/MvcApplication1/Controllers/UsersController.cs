@@ -8,9 +8,9 @@ namespace MvcApplication1.Controllers
     {
         Class1 obj = new Class1();
 
-        public User Get(string email, string password)
+        public User Post(string id, User login)
         {
-            User user = obj.LogIn(email, password);
+            User user = obj.LogIn(login.Email, login.Password);
             if (user == null)
                 throw new HttpResponseException(HttpStatusCode.Unauthorized);
             return user;
