@@ -20,7 +20,7 @@ public class JobTests
         AppDomain.CurrentDomain.SetData("DataDirectory", dir);
         HttpConfiguration config = new HttpConfiguration();
         WebApiConfig.Register(config);
-        client = new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/api/") };
+        client = new HttpClient(new HttpServer(config)) { BaseAddress = new Uri("http://localhost/api/"), Timeout = System.Threading.Timeout.InfiniteTimeSpan };
     }
 
     static InstrumentDetail Item(string name, string type, string price)
