@@ -16,8 +16,7 @@ namespace MvcApplication1
         }
         public List<InstrumentDetail> SurgicalSearch(string Type)
         {
-            List<InstrumentDetail> li = new List<InstrumentDetail>();
-            li = de.InstrumentDetails.Where(a => a.Type == Type).ToList();
+            List<InstrumentDetail> li = de.InstrumentDetails.Where(a => a.Type == Type).ToList();
             return li;
         }
         public InstrumentDetail Portofolio(int Id)
@@ -35,10 +34,9 @@ namespace MvcApplication1
 
         public List<InstrumentDetail> Search(string Name)
         { 
-            List<InstrumentDetail> li = new List<InstrumentDetail>();
             try
             {
-                li = de.InstrumentDetails.Where(a => a.Name.Contains(Name) || a.Description.Contains(Name) || a.Price.Contains(Name)||a.Type.Contains(Name)).ToList();
+                List<InstrumentDetail> li = de.InstrumentDetails.Where(a => a.Name.Contains(Name) || a.Description.Contains(Name) || a.Price.Contains(Name)||a.Type.Contains(Name)).ToList();
                 return li;
             }
             catch(Exception ex)
@@ -52,10 +50,9 @@ namespace MvcApplication1
        
         public User LogIn(string Email, string Password)
         {
-            User obj = new User();
             try
             {
-               obj=de.Users.Where(x=>x.Email==Email).ToList().First(x=>x.Password==Hash(Password, x.Password.Remove(36)));
+               User obj = de.Users.Where(x=>x.Email==Email).ToList().First(x=>x.Password==Hash(Password, x.Password.Remove(36)));
                return obj;
 
             }
@@ -80,8 +77,7 @@ namespace MvcApplication1
 
         public InstrumentDetail SearchInstrument(int Id) 
         {
-            InstrumentDetail obj = new InstrumentDetail();
-            obj = de.InstrumentDetails.First(x => x.Id == Id);
+            InstrumentDetail obj = de.InstrumentDetails.First(x => x.Id == Id);
             return obj;
         }
 
@@ -97,8 +93,7 @@ namespace MvcApplication1
         }
         public void ItemDelete(int Id) 
         {
-            InstrumentDetail obj = new InstrumentDetail();
-            obj = de.InstrumentDetails.First(x=>x.Id==Id);
+            InstrumentDetail obj = de.InstrumentDetails.First(x=>x.Id==Id);
 
             de.InstrumentDetails.Remove(obj);
             de.SaveChanges();
