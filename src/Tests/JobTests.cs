@@ -51,7 +51,7 @@ public class JobTests
     [Fact]
     public void Text_search_matches_name_description_price_and_type_only()
     {
-        Class1 obj = new Class1();
+        InstrumentDetailService obj = new InstrumentDetailService();
         obj.AddInstrument(Item("Scalpel", "Cutting", "12"));
         obj.AddInstrument(Item("Forceps", "Grasping", "30"));
         foreach (string text in new[] { "Scal", "for cutting", "12", "Cutt" })

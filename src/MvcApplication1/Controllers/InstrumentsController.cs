@@ -6,7 +6,7 @@ namespace MvcApplication1.Controllers
 {
     public class InstrumentsController : ApiController
     {
-        Class1 obj = new Class1();
+        InstrumentDetailService obj = new InstrumentDetailService();
 
         public List<InstrumentDetail> Get()
         {

@@ -6,7 +6,7 @@ namespace MvcApplication1.Controllers
 {
     public class UsersController : ApiController
     {
-        Class1 obj = new Class1();
+        InstrumentDetailService obj = new InstrumentDetailService();
 
         public User Post(string id, User login)
         {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Web;
 namespace MvcApplication1
 {
-    interface IInterface1
+    interface IInstrumentDetailService
     {
         // Method created to Search, SearchInstrument,Admin-AllInstrument,Add Into InstrumentDetail Table
         List<InstrumentDetail> SurgicalSearch(string Type);

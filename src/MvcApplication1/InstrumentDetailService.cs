@@ -7,7 +7,7 @@ using System.Web;
 
 namespace MvcApplication1
 {
-    public class Class1 : IInterface1
+    public class InstrumentDetailService : IInstrumentDetailService
     {
         Database1Entities2 de = new Database1Entities2();
         static string Hash(string Password, string Salt)
